@@ -1,0 +1,28 @@
+using GenericHostFramework;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+using Serilog;
+
+namespace SerilogSample
+{
+    class SerilogSampleRunner : ServiceRunner<MyService>
+    {
+        /// <summary>
+        /// Empty on purpose: no Microsoft logging providers are added here; output goes through
+        /// Serilog instead.
+        /// </summary>
+        protected override void ConfigureLogging(HostBuilderContext context, ILoggingBuilder logging)
+        {
+        }
+
+        protected override IHostBuilder ConfigureAdditionalFeatures(IHostBuilder hostBuilder)
+        {
+            return hostBuilder.UseSerilog((hostBuilderConfig, loggerConfig) =>
+            {
+                // Sinks and minimum levels come only from application configuration.
+                loggerConfig.ReadFrom.Configuration(hostBuilderConfig.Configuration);
+            },
+            writeToProviders: false);
+        }
+    }
+}
