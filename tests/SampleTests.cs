@@ -38,12 +38,8 @@ namespace Tests
         {
             var testsDirectory = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../.."));
             var binDirectory = Path.GetRelativePath(testsDirectory, AppContext.BaseDirectory);
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
-            start.ArgumentList.Add(Path.Combine(testsDirectory, "..", sample, "src", binDirectory, sample[4..] + ".dll"));
-            foreach (var arg in args)
-            {
-                start.ArgumentList.Add(arg);
-            }
+            var dll = Path.Combine(testsDirectory, "..", sample, "src", binDirectory, sample[4..] + ".dll");
+            var start = new ProcessStartInfo("dotnet", [dll, .. args]) { RedirectStandardOutput = true };
 
             using var process = Process.Start(start);
             var output = "";
