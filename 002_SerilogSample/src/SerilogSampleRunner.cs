@@ -17,10 +17,10 @@ namespace SerilogSample
 
         protected override IHostBuilder ConfigureAdditionalFeatures(IHostBuilder hostBuilder)
         {
-            return hostBuilder.UseSerilog((hostBuilderConfig, loggerConfig) =>
+            return hostBuilder.UseSerilog((hostBuilderContext, loggerConfig) =>
             {
                 // Sinks and minimum levels come only from application configuration.
-                loggerConfig.ReadFrom.Configuration(hostBuilderConfig.Configuration);
+                loggerConfig.ReadFrom.Configuration(hostBuilderContext.Configuration);
             },
             writeToProviders: false);
         }
